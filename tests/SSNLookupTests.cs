@@ -16,6 +16,9 @@ namespace Tests
 			form.txtSSN.Text = "23";
 			Assert.Equal("West Virginia, North Carolina", form.lblState.Text);
 
+			form.txtSSN.Text = "550";
+			Assert.Equal("California", form.lblState.Text);
+
 			form.txtSSN.Text = "999";
 			Assert.Equal("<unassigned>", form.lblState.Text);
 		}

@@ -389,7 +389,8 @@ namespace SSNLookup
 			LoadRangeInfoEntry(520, 520, "Wyoming");
 			LoadRangeInfoEntry(521, 524, "Colorado");
 			LoadRangeInfoEntry(650, 653, "Colorado");
-			LoadRangeInfoEntry(525, 585, "New Mexico");
+			LoadRangeInfoEntry(525, 525, "New Mexico");
+			LoadRangeInfoEntry(585, 585, "New Mexico");
 			LoadRangeInfoEntry(648, 649, "New Mexico");
 			LoadRangeInfoEntry(526, 527, "Arizona");
 			LoadRangeInfoEntry(600, 601, "Arizona");

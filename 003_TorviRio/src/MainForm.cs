@@ -203,9 +203,9 @@ namespace TorviRio
 		#endregion
 		private bool CheckFileName()
 		{
-			// Only an empty box is rejected here. A path that cannot be opened fails in the worker
-			// and is reported there.
-			if (txtFileName.Text == "" || txtFileName.Text == null)
+			// Only an empty box or its placeholder text is rejected here. A path that cannot be
+			// opened fails in the worker and is reported there.
+			if (txtFileName.Text == "" || txtFileName.Text == null || txtFileName.Text == "\"double-click me\"")
 			{
 				MessageBox.Show(this,"Choose a file by double-clicking filename box",
 					"No File Chosen",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
