@@ -419,14 +419,13 @@ namespace SSNLookup
 		}
 		private void LoadRangeInfoEntry(short min_ssn, short max_ssn, string state)
 		{
-			m_NumRangeInfo = (short) (m_NumRangeInfo + 1);
+			m_NumRangeInfo++;
 			// Grows the array by one slot per entry and keeps the existing entries. Slot 0 is
 			// never filled, so entries sit at 1 through m_NumRangeInfo.
-			m_RangeInfo = (RangeInfoType[]) Utils.CopyArray((Array) m_RangeInfo, new RangeInfoType[m_NumRangeInfo + 1]);
-			int num = m_NumRangeInfo;
-			m_RangeInfo[num].MinSsn = min_ssn;
-			m_RangeInfo[num].MaxSsn = max_ssn;
-			m_RangeInfo[num].state = state;
+			m_RangeInfo = (RangeInfoType[]) Utils.CopyArray(m_RangeInfo, new RangeInfoType[m_NumRangeInfo + 1]);
+			m_RangeInfo[m_NumRangeInfo].MinSsn = min_ssn;
+			m_RangeInfo[m_NumRangeInfo].MaxSsn = max_ssn;
+			m_RangeInfo[m_NumRangeInfo].state = state;
 		}
 		private string LookupSSNState(string ssn)
 		{
@@ -438,17 +437,15 @@ namespace SSNLookup
 				// Text that is not a number throws here and lands in the catch below. "000"
 				// converts to 0, which no entry covers, so it yields "<unassigned>".
 				short value = Conversions.ToShort(Strings.Left(ssn, 3));
-				short i = 1;
 				// Starts at 1 because slot 0 of m_RangeInfo is left empty.
-				for (i = i; i <= m_NumRangeInfo; i = (short) unchecked(i + 1))
+				for (short i = 1; i <= m_NumRangeInfo; i++)
 				{
-					int num = i;
-					if (value >= m_RangeInfo[num].MinSsn & value <= m_RangeInfo[num].MaxSsn)
+					if (value >= m_RangeInfo[i].MinSsn & value <= m_RangeInfo[i].MaxSsn)
 					{
 						// Ranges overlap, so every matching entry is appended in table order
 						// instead of stopping at the first match. For example, 232 gives "West
 						// Virginia, North Carolina".
-						state = state + ", " + m_RangeInfo[num].state;
+						state = state + ", " + m_RangeInfo[i].state;
 					}
 				}
 				if (Strings.Len(state) > 0)
