@@ -117,11 +117,11 @@ namespace TorviRio
 					MessageBoxIcon.Error);
 			}
 		}
-		private void NotifyHandler(int i)
+		private void NotifyHandler(int percent)
 		{		// calls back into the Form's ProgressBar handler on the UI thread
 			// Does not wait for the form; values reach the UI thread in the order sent. The
 			// delegate must take a single int.
-			m_sender.BeginInvoke( m_senderDelegate, new object[]{ i } );
+			m_sender.BeginInvoke( m_senderDelegate, new object[]{ percent } );
 		}
 	} // end class
 }

@@ -31,8 +31,7 @@ namespace TorviRio
 
 		public static void Main(string[] args)
 		{
-			MainForm form1 = new MainForm();
-			Application.Run(form1);
+			Application.Run(new MainForm());
 		}
 
 		private  System.ComponentModel.Container components = null;
@@ -163,7 +162,7 @@ namespace TorviRio
 
 			this.mnuJoin.Index = 1;
 			this.mnuJoin.Text = "&Merge";
-			this.mnuJoin.Click += new System.EventHandler(this.menuItem3_Click);
+			this.mnuJoin.Click += new System.EventHandler(this.mnuJoin_Click);
 
 			this.menuItem4.Enabled = false;
 			this.menuItem4.Index = 2;
@@ -276,7 +275,7 @@ namespace TorviRio
 				this.FormEnabled(true);
 			}
 		}
-		private void menuItem3_Click(object sender, System.EventArgs e)
+		private void mnuJoin_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -320,13 +319,13 @@ namespace TorviRio
 		/// <summary>
 		/// invoked on the UI thread by the Controller (passed as a delegate)
 		/// </summary>
-		/// <param name="i"></param>
-		private void NotifyHandler(int i)
+		/// <param name="percent"></param>
+		private void NotifyHandler(int percent)
 		{ // hook up progress arg to progress bar control
 			// The value must stay within the bar's 0 to 100 range or the setter throws. Only 100
 			// ends the operation and re-enables the form.
-			progressBar1.Value = i;
-			if (i==100)
+			progressBar1.Value = percent;
+			if (percent==100)
 				FormEnabled(true);
 		}
 
